@@ -40,6 +40,7 @@ namespace 机打收款收据开票系统企业版
                 Dialog.EnableMetric = true;//显示mm单位设置
                 if (DialogResult.OK == Dialog.ShowDialog())
                 {
+                    printDocument.PrintController = new StandardPrintController(); //Mono 的 PrintDialog 留下的打印控制器会把预览页送到打印机
                     printPreviewControl1.Document = printDocument;
                 }
                 else
