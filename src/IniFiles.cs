@@ -4,7 +4,7 @@ namespace 机打收款收据开票系统企业版
 {
     public class IniFiles
     {
-        public string path;
+        private string path;
 
         public IniFiles(string INIPath)
         {
