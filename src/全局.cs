@@ -123,15 +123,16 @@ namespace 机打收款收据开票系统企业版
             OleDbDataAdapter sqlDataAdapter = new OleDbDataAdapter();
 
             string RegisterDatabaseLocation = "Provider =Microsoft.Jet.OLEDB.4.0;Data Source =" + dz + " ;Jet OLEDB:Database Password = " + pass;
-            OleDbConnection getSqlConnection = new OleDbConnection(RegisterDatabaseLocation);
-            getSqlConnection.Open();
-            sqlCom.Connection = getSqlConnection;
-            sqlCom.CommandType = CommandType.Text;
-            sqlCom.CommandText = "select * from [" + (tb ?? "").Replace("]", "]]") + "]";
-            sqlDataAdapter.SelectCommand = sqlCom;
-            sqlDataAdapter.Fill(dt);
-            sqlCom.ExecuteNonQuery();
-            getSqlConnection.Dispose();
+            using (OleDbConnection getSqlConnection = new OleDbConnection(RegisterDatabaseLocation))
+            {
+                getSqlConnection.Open();
+                sqlCom.Connection = getSqlConnection;
+                sqlCom.CommandType = CommandType.Text;
+                sqlCom.CommandText = "select * from [" + (tb ?? "").Replace("]", "]]") + "]";
+                sqlDataAdapter.SelectCommand = sqlCom;
+                sqlDataAdapter.Fill(dt);
+                sqlCom.ExecuteNonQuery();
+            }
             s.Items.Add("");
             foreach (DataRow item in dt.Rows)
             {
@@ -273,7 +274,7 @@ namespace 机打收款收据开票系统企业版
                 des += mat;
                 i++;
             }
-            int inti = int.Parse(s) + 1;
+            long inti = long.Parse(s) + 1;
             string shub = "{0:" + des + "}";
             str = string.Format(shub, inti);
             return str;
@@ -320,9 +321,8 @@ namespace 机打收款收据开票系统企业版
                 var request = (HttpWebRequest)WebRequest.CreateDefault(new Uri(url));
                 request.Method = "HEAD";
                 request.Timeout = 1500;
-                var response = (HttpWebResponse)request.GetResponse();
-
-                return response.StatusCode == HttpStatusCode.OK;
+                using (var response = (HttpWebResponse)request.GetResponse())
+                    return response.StatusCode == HttpStatusCode.OK;
             }
             catch
             {
@@ -353,8 +353,11 @@ namespace 机打收款收据开票系统企业版
             newP.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             //以一般方式启动进程内容
             newP.Start();
-            while (newP.MainWindowHandle.ToInt32() == 0)
+            //等待主窗口，程序已退出或10秒内没有窗口则不嵌入
+            int 等待 = 0;
+            while (!newP.HasExited && newP.MainWindowHandle.ToInt32() == 0 && 等待++ < 100)
             { System.Threading.Thread.Sleep(100); }
+            if (newP.HasExited || newP.MainWindowHandle.ToInt32() == 0) return;
             //设置程序嵌入此窗体中
             SetParent(newP.MainWindowHandle, 窗口.Handle);
             //3 最大化嵌入窗体，1 是恢复窗体

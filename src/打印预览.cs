@@ -115,7 +115,8 @@ namespace 机打收款收据开票系统企业版
             }
             if (全局.是否打印二维码 && 全局.是否实时二维码)//打印二维码在打印前生成
             {
-                g.DrawImage(全局.生成二维码(全局.公司名称 + "于" + 全局.日期 + "开予" + 全局.客户 + "合计" + 全局.金额 + "元", 300, 300), 15 + lefts + float.Parse(全局.左偏移量), 6 + tops + float.Parse(全局.顶偏移量), float.Parse(全局.图宽), float.Parse(全局.图高));
+                using (Bitmap 二维码 = 全局.生成二维码(全局.公司名称 + "于" + 全局.日期 + "开予" + 全局.客户 + "合计" + 全局.金额 + "元", 300, 300))
+                    g.DrawImage(二维码, 15 + lefts + float.Parse(全局.左偏移量), 6 + tops + float.Parse(全局.顶偏移量), float.Parse(全局.图宽), float.Parse(全局.图高));
             }
             if (全局.是否打印二维码 && 全局.是否固定图标 && 全局.公司logo !=null)//打印固定图标
             {
@@ -123,7 +124,8 @@ namespace 机打收款收据开票系统企业版
             }
             if (全局.是否打印条码 && 全局.编号 != "")
             {
-                g.DrawImage(全局.生成条码(全局.编号, 300, 100), 145 + lefts, 11 + tops, 40, 8);
+                using (Bitmap 条码 = 全局.生成条码(全局.编号, 300, 100))
+                    g.DrawImage(条码, 145 + lefts, 11 + tops, 40, 8);
             }
             string str1 = 全局.抬头;
             g.DrawString(str1, kkk1, b, new PointF((190 - g.MeasureString(str1, kkk1).Width) / 2 + lefts, 5 + tops));
@@ -158,6 +160,7 @@ namespace 机打收款收据开票系统企业版
             g.DrawString(全局.收款人, kkk, b, rect4, sf);
             Rectangle rect6 = new Rectangle(132 + lefts, 69 + tops, 41, 26);
             g.DrawString(全局.备注, kkk, b, rect6);
+            b.Dispose(); font.Dispose(); kkk.Dispose(); kkk1.Dispose(); kkk2.Dispose(); m_pen.Dispose(); sf.Dispose();
 
 
         }

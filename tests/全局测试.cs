@@ -29,6 +29,7 @@ namespace 机打收款收据开票系统企业版
         {
             Assert.Equal("0002", 全局.递增单号("0001"));
             Assert.Equal("0100", 全局.递增单号("0099"));
+            Assert.Equal("20261215000002", 全局.递增单号("20261215000001"));
         }
 
         [Fact]
@@ -114,6 +115,13 @@ namespace 机打收款收据开票系统企业版
             {
                 服务.Close();
             }
+        }
+
+        [Fact]
+        public async Task 运行外部程序_程序无窗口退出时返回()
+        {
+            Task 运行 = Task.Run(() => 全局.运行外部程序(null, "/bin/true"));
+            Assert.Same(运行, await Task.WhenAny(运行, Task.Delay(30000)));
         }
 
         [Fact]
