@@ -73,7 +73,6 @@ namespace 机打收款收据开票系统企业版
             byte[] bKey = Encoding.ASCII.GetBytes(key);
             byte[] bIV = Encoding.ASCII.GetBytes(iv);
             var cryptoProvider = new DESCryptoServiceProvider();
-            int i = cryptoProvider.KeySize;
             MemoryStream ms = new MemoryStream();
             CryptoStream cst = new CryptoStream(ms, cryptoProvider.CreateEncryptor(bKey, bIV), CryptoStreamMode.Write);
             StreamWriter sw = new StreamWriter(cst);
@@ -340,16 +339,15 @@ namespace 机打收款收据开票系统企业版
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
             return result;
         }
         public static void 运行外部程序(Form 窗口, string 地址)
         {
-            string fileName = 地址;
             Process newP = new Process();
-            newP.StartInfo.FileName = fileName;
+            newP.StartInfo.FileName = 地址;
             newP.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             //以一般方式启动进程内容
             newP.Start();

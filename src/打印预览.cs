@@ -78,7 +78,6 @@ namespace 机打收款收据开票系统企业版
 
             Graphics g = e.Graphics;
             Brush b = new SolidBrush(Color.Black);
-            Font font = new Font("宋体", 16);
             Font kkk = new Font(全局.字体, float.Parse(全局.字号));//字体更改  第一张图片
             int font_length = 20;
             int font1_length=18;
@@ -101,12 +100,6 @@ namespace 机打收款收据开票系统企业版
 
             Font kkk1 = new Font("宋体", font_length, FontStyle.Bold);//字体更改  第2张图片
             Font kkk2 = new Font("宋体", font1_length, FontStyle.Bold);//字体更改  第3张图片
-            Pen m_pen = new Pen(System.Drawing.Color.Black);
-            m_pen.Width = 1;
-            double wwwLeft = ((int.Parse(全局.左边空)) * 3.93);
-            int qqq = (int)wwwLeft;//整数部分偏移量
-            double tppTop = ((int.Parse(全局.顶边空)) * 3.93);
-            int rrr = (int)tppTop;
             g.PageUnit = GraphicsUnit.Display;//图形单位
             g.PageUnit = GraphicsUnit.Millimeter;//使用毫米单位  
             if (全局.是否打印日期)
@@ -160,7 +153,7 @@ namespace 机打收款收据开票系统企业版
             g.DrawString(全局.收款人, kkk, b, rect4, sf);
             Rectangle rect6 = new Rectangle(132 + lefts, 69 + tops, 41, 26);
             g.DrawString(全局.备注, kkk, b, rect6);
-            b.Dispose(); font.Dispose(); kkk.Dispose(); kkk1.Dispose(); kkk2.Dispose(); m_pen.Dispose(); sf.Dispose();
+            b.Dispose(); kkk.Dispose(); kkk1.Dispose(); kkk2.Dispose(); sf.Dispose();
 
 
         }
