@@ -121,11 +121,11 @@ namespace 机打收款收据开票系统企业版
             OleDbCommand sqlCom = new OleDbCommand();
             OleDbDataAdapter sqlDataAdapter = new OleDbDataAdapter();
 
-            string RegisterDatabaseLocation = "Provider =Microsoft.Jet.OLEDB.4.0;Data Source =" + dz + " ;Jet OLEDB:Database Password = " + pass;
-            using (OleDbConnection getSqlConnection = new OleDbConnection(RegisterDatabaseLocation))
+            string 连接字符串 = "Provider =Microsoft.Jet.OLEDB.4.0;Data Source =" + dz + " ;Jet OLEDB:Database Password = " + pass;
+            using (OleDbConnection 连接 = new OleDbConnection(连接字符串))
             {
-                getSqlConnection.Open();
-                sqlCom.Connection = getSqlConnection;
+                连接.Open();
+                sqlCom.Connection = 连接;
                 sqlCom.CommandType = CommandType.Text;
                 sqlCom.CommandText = "select * from [" + (tb ?? "").Replace("]", "]]") + "]";
                 sqlDataAdapter.SelectCommand = sqlCom;
@@ -273,9 +273,9 @@ namespace 机打收款收据开票系统企业版
                 des += mat;
                 i++;
             }
-            long inti = long.Parse(s) + 1;
-            string shub = "{0:" + des + "}";
-            str = string.Format(shub, inti);
+            long 下一号 = long.Parse(s) + 1;
+            string 格式串 = "{0:" + des + "}";
+            str = string.Format(格式串, 下一号);
             return str;
         }
         public static Bitmap 生成二维码(string qrCodeContent, int qrCodeWidth, int qrCodeHeight) // 二维码图片类
